@@ -1,0 +1,34 @@
+using Vista.Connect.Repositories;
+
+namespace InternetTicketing.Domain.Configuration
+{
+    public class CartDisplaySettings : ICartDisplaySettings
+    {
+        private readonly IConfigurationRepository _configurationRepository;
+
+        public CartDisplaySettings(IConfigurationRepository configurationRepository)
+        {
+            _configurationRepository = configurationRepository;
+        }
+
+        /// <summary>
+        /// Only the exact, case-sensitive text "Show Time" selects show-time order; any other
+        /// value, including null, gives user-selection order.
+        /// </summary>
+        public BasketSessionsSortOrder BasketSessionsSortOrder
+        {
+            get
+            {
+                // string.Format here has no arguments and returns the key unchanged.
+                var setting = _configurationRepository.GetSystemSetting<string>(string.Format("IT_BasketSessionsSortOrder"));
+                switch (setting)
+                {
+                    case "Show Time" :
+                        return BasketSessionsSortOrder.ShowTime;
+                    default:
+                        return BasketSessionsSortOrder.UserSelection;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Vista.Connect.Repositories;
+
+namespace InternetTicketing.Domain.Configuration
+{
+    public class ErrorMessageDisplaySettings : IErrorMessageDisplaySettings
+    {
+        private readonly IConfigurationRepository _configurationRepository;
+
+        public ErrorMessageDisplaySettings(IConfigurationRepository configurationRepository)
+        {
+            _configurationRepository = configurationRepository;
+        }
+
+        public bool DisplayUserFriendlyErrors
+        {
+            // True only for the exact text "Yes"; any other value or null gives false.
+            get { return _configurationRepository.GetSystemSetting<string>("IT_DisplayDetailedErrorMessages") == "Yes"; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace InternetTicketing.Domain.Configuration
+{
+    public interface ISettingsCacheService<T>
+    {
+        T LookupSettings();
+    }
+}

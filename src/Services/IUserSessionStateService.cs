@@ -1,0 +1,9 @@
+using System;
+
+namespace InternetTicketing.Domain.Services
+{
+	public interface IUserSessionStateService
+	{
+		Uri ExternalUserSessionBrowserSiteUri { get; set; }
+	}
+}

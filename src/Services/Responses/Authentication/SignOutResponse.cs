@@ -1,0 +1,7 @@
+namespace InternetTicketing.Domain.Services.Responses.Authentication
+{
+    public class SignOutResponse
+    {
+
+    }
+}

@@ -1,0 +1,29 @@
+namespace InternetTicketing.Domain.WebClientService
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vista.co.nz/services/WSVistaWebClient.ServiceContracts/1")]
+    public partial class ExternalPaymentStartingRequest : ClientRequest {
+        
+        private string userSessionIdField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string UserSessionId {
+            get {
+                return this.userSessionIdField;
+            }
+            set {
+                this.userSessionIdField = value;
+                this.RaisePropertyChanged("UserSessionId");
+            }
+        }
+    }
+}
