@@ -1,0 +1,7 @@
+// Stand-in: the maker's settings interface; src implements it, nothing calls it.
+namespace Vista.Connect.Configuration.Cinema
+{
+    public interface ICinemaDisplaySettings
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in: the maker's message logger.
+namespace Vista.Web
+{
+    public interface ILogger
+    {
+        void LogMessage(string message);
+    }
+}
