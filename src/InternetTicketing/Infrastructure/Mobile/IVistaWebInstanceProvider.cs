@@ -1,0 +1,7 @@
+namespace InternetTicketing.Infrastructure.Mobile
+{
+    public interface IVistaWebInstanceProvider
+    {
+        VistaWebInstance GetVistaWebInstance();
+    }
+}

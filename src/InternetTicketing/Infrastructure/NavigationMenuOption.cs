@@ -1,0 +1,13 @@
+namespace InternetTicketing.Infrastructure
+{
+    public enum NavigationMenuOption
+    {
+        Home,
+        Movies,
+        Cinemas,
+        EventsAndExperiences,
+        Loyalty,
+        OnlineShop,
+        CorporateVouchers
+    }
+}

@@ -1,0 +1,9 @@
+namespace InternetTicketing.Infrastructure.Routing
+{
+    using System;
+
+    public interface IBrowsingSiteUriProvider
+    {
+        Uri GetBrowsingSiteUri();
+    }
+}

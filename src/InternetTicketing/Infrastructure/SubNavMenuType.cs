@@ -1,0 +1,11 @@
+namespace InternetTicketing.Infrastructure
+{
+    public enum SubNavMenuType
+    {
+        Film,
+        Experience,
+        Event,
+        Club,
+        NavigationItem
+    }
+}
