@@ -1,0 +1,79 @@
+namespace InternetTicketing.Domain.Tests
+{
+    using System;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Threading.Tasks;
+    using InternetTicketing.Domain.Services;
+    using Ninject;
+    using Vista.Common;
+    using Vista.Connect;
+    using Xunit;
+
+    public class BrowsingCallbackTests
+    {
+        private static readonly Order Purchase = new Order { UserSessionId = "S1", BookingNumber = "B1", VistaTransNumber = "T1" };
+
+        [Fact]
+        public void PostsThePurchaseToTheExternalBrowsingSite()
+        {
+            var kernel = TestSite.Start();
+            var site = ExternalSite(kernel);
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(site);
+                listener.Start();
+                var received = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    using (var reader = new StreamReader(context.Request.InputStream))
+                    {
+                        var request = context.Request.HttpMethod + " " + context.Request.Url + " " + reader.ReadToEnd();
+                        context.Response.Close();
+                        return request;
+                    }
+                });
+
+                kernel.Get<BrowsingCallbackService>().PostPurchaseConfirmationCallback(Purchase);
+
+                Assert.True(received.Wait(TimeSpan.FromSeconds(10)), "no callback");
+                Assert.Equal("POST " + site + "purchase-callback {\"UserSessionId\":\"S1\",\"BookingNumber\":\"B1\",\"VistaTransNumber\":\"T1\"}", received.Result);
+            }
+        }
+
+        [Fact]
+        public void PostsNothingWhenNoExternalBrowsingSiteIsEnabled()
+        {
+            var kernel = TestSite.Start();
+            ExternalSite(kernel); // nothing listens there: a post would throw
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                foreach (var file in Directory.GetFiles(TestSite.AppData, "*.ini"))
+                {
+                    File.WriteAllText(Path.Combine(folder, Path.GetFileName(file)), File.ReadAllText(file).Replace("Enabled=Y", "Enabled=N"));
+                }
+
+                Config.IniFolder = folder;
+                kernel.Get<BrowsingCallbackService>().PostPurchaseConfirmationCallback(Purchase);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Links the session to an external browsing site on a free local port; returns its URI.</summary>
+        private static string ExternalSite(IKernel kernel)
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            var uri = string.Format("http://127.0.0.1:{0}/external/", ((IPEndPoint)port.LocalEndpoint).Port);
+            port.Stop();
+            kernel.Get<IUserSessionStateService>().ExternalUserSessionBrowserSiteUri = new Uri(uri);
+            return uri;
+        }
+    }
+}
