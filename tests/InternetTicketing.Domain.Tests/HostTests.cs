@@ -21,6 +21,14 @@ namespace InternetTicketing.Domain.Tests
         }
 
         [Fact]
+        public void UnknownSharedSessionSignsNobodyIn()
+        {
+            var cookies = Get("/?UserSessionId=UNKNOWN-SESSION", HttpStatusCode.OK);
+            Assert.Null(cookies[FormsAuthentication.FormsCookieName]);
+            Assert.Null(cookies["visSessionID"]);
+        }
+
+        [Fact]
         public void ExternalSiteLinksItsUserSession()
         {
             var cookies = Get("/?setUserSessionId=X&setBrowsingSiteUri=http://127.0.0.1:9999/", HttpStatusCode.OK);

@@ -45,7 +45,7 @@ namespace InternetTicketing.Domain.Tests
 
         [Theory]
         [InlineData(0, 2, SignUpOptions.Unavailable, null)]
-        [InlineData(1, 2, SignUpOptions.SingleClubWithMembershipPrograms, "http://127.0.0.1:8080/loyalty/clubs/1/membership-programs")]
+        [InlineData(1, 1, SignUpOptions.SingleClubWithMembershipPrograms, "http://127.0.0.1:8080/loyalty/clubs/1/membership-programs")]
         [InlineData(1, 0, SignUpOptions.SingleClub, "http://127.0.0.1:8080/loyalty/clubs/1/sign-up")]
         public void SignUpOptionsFollowTheClubsAndPrograms(int clubs, int programs, SignUpOptions expected, string url)
         {

@@ -24,6 +24,17 @@ namespace InternetTicketing.Domain.Tests
         }
 
         [Theory]
+        [InlineData("a.example;b.example", 2)]
+        [InlineData("", 1)]
+        [InlineData(null, 0)]
+        public void RedirectHostsSplitOnSemicolonsAndOnlyAMissingSettingGivesNone(string value, int count)
+        {
+            var kernel = TestSite.Start();
+            TestSite.Setting("IT_AllowedRedirectTargetHosts", value);
+            Assert.Equal(count, kernel.Get<IInternetTicketingConfigurationService>().AllowedRedirectTargetHosts.Count);
+        }
+
+        [Theory]
         [InlineData("Yes", LoyaltyBkFeeMode.Yes)]
         [InlineData("No", LoyaltyBkFeeMode.No)]
         [InlineData("CARDHOLDERSONLY", LoyaltyBkFeeMode.CardholderOnly)]
