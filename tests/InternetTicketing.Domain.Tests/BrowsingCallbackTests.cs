@@ -7,7 +7,6 @@ namespace InternetTicketing.Domain.Tests
     using System.Threading.Tasks;
     using InternetTicketing.Domain.Services;
     using Ninject;
-    using Vista.Common;
     using Vista.Connect;
     using Xunit;
 
@@ -47,21 +46,10 @@ namespace InternetTicketing.Domain.Tests
         {
             var kernel = TestSite.Start();
             ExternalSite(kernel); // nothing listens there: a post would throw
-            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            try
+            var browsingIni = File.ReadAllText(Path.Combine(TestSite.AppData, "InternetTicketing_Browsing.ini")).Replace("Enabled=Y", "Enabled=N");
+            using (new TempIniFolder("InternetTicketing_Browsing", browsingIni))
             {
-                foreach (var file in Directory.GetFiles(TestSite.AppData, "*.ini"))
-                {
-                    File.WriteAllText(Path.Combine(folder, Path.GetFileName(file)), File.ReadAllText(file).Replace("Enabled=Y", "Enabled=N"));
-                }
-
-                Config.IniFolder = folder;
                 kernel.Get<BrowsingCallbackService>().PostPurchaseConfirmationCallback(Purchase);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
             }
         }
 
