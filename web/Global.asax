@@ -2,6 +2,7 @@
 <%@ Import Namespace="Ninject" %>
 <%@ Import Namespace="InternetTicketing.Domain" %>
 <%@ Import Namespace="InternetTicketing.Domain.Caching" %>
+<%@ Import Namespace="InternetTicketing.Domain.Cookies" %>
 <%@ Import Namespace="InternetTicketing.Infrastructure.Security" %>
 <script runat="server">
     private static IKernel _kernel;
@@ -15,6 +16,7 @@
 
     void Application_PostAuthenticateRequest(object sender, EventArgs e)
     {
+        new UserSessionCookie(new HttpContextWrapper(Context)).CreateUserSessionId();
         Context.User = _kernel.Get<IFormsAuthentication>().CreatePrincipal();
     }
 

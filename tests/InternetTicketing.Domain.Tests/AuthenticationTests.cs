@@ -17,10 +17,10 @@ namespace InternetTicketing.Domain.Tests
 
     public class AuthenticationTests
     {
-        /// <summary>Signs alice in on user session S1 through the service, as the sign-in page does.</summary>
+        /// <summary>Signs alice in, a plain visitor's first request, through the service, as the sign-in page does.</summary>
         internal static IKernel SignedIn(string clubId = null)
         {
-            var kernel = TestSite.Start("http://127.0.0.1:8080/", new HttpCookie("visSessionID", "S1"));
+            var kernel = TestSite.Start();
             var auth = kernel.Get<IAuthenticationService>();
             var validated = auth.ValidateCredentials(new ValidateCredentialsRequest { Username = "alice", Password = "alice123", ClubId = clubId });
             Assert.True(validated.ValidationSuccessful, validated.LocalisedErrorMessage);
@@ -121,9 +121,11 @@ namespace InternetTicketing.Domain.Tests
         public void SignOutResetsTheUserSessionOnlyWithTheOrder(bool cancelOrder)
         {
             var kernel = SignedIn();
+            var userSessionId = kernel.Get<IUserSessionService>().GetUserSessionId();
+            Assert.True(VistaData.Current.LoyaltyUserSessions.ContainsKey(userSessionId));
             kernel.Get<IAuthenticationService>().SignOut(new SignOutRequest { CancelAssociatedOrder = cancelOrder });
-            Assert.False(VistaData.Current.LoyaltyUserSessions.ContainsKey("S1"));
-            Assert.Equal(cancelOrder, kernel.Get<IUserSessionService>().GetUserSessionId() != "S1");
+            Assert.False(VistaData.Current.LoyaltyUserSessions.ContainsKey(userSessionId));
+            Assert.Equal(cancelOrder, kernel.Get<IUserSessionService>().GetUserSessionId() != userSessionId);
         }
 
         [Theory]

@@ -21,11 +21,11 @@ namespace InternetTicketing.Domain.Tests
         }
 
         [Fact]
-        public void UnknownSharedSessionSignsNobodyIn()
+        public void UnknownSharedSessionSignsNobodyInAndKeepsTheNewUserSession()
         {
             var cookies = Get("/?UserSessionId=UNKNOWN-SESSION", HttpStatusCode.OK);
             Assert.Null(cookies[FormsAuthentication.FormsCookieName]);
-            Assert.Null(cookies["visSessionID"]);
+            Assert.Matches("^[0-9a-f]{32}$", cookies["visSessionID"].Value);
         }
 
         [Fact]

@@ -6,6 +6,7 @@ namespace InternetTicketing.Domain.Tests
     using System.IO;
     using System.Web;
     using System.Web.SessionState;
+    using InternetTicketing.Domain.Cookies;
     using Ninject;
     using Vista.Common;
     using Vista.ServiceLocation;
@@ -39,7 +40,10 @@ namespace InternetTicketing.Domain.Tests
             return kernel;
         }
 
-        /// <summary>Makes a new current request with a session, carrying the given cookies.</summary>
+        /// <summary>
+        /// Makes a new current request with a session, carrying the given cookies, and gives it a user
+        /// session id as Global.asax does.
+        /// </summary>
         public static HttpContext Request(string url, params HttpCookie[] cookies)
         {
             var uri = new Uri(url);
@@ -53,6 +57,7 @@ namespace InternetTicketing.Domain.Tests
                 "test", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true,
                 HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = context;
+            new UserSessionCookie(new HttpContextWrapper(context)).CreateUserSessionId();
             return context;
         }
 
