@@ -6,6 +6,7 @@ namespace InternetTicketing.Domain.Tests
     using System.Net.Sockets;
     using System.Threading.Tasks;
     using InternetTicketing.Domain.Services;
+    using InternetTicketing.Infrastructure.Routing;
     using Ninject;
     using Vista.Connect;
     using Xunit;
@@ -51,6 +52,14 @@ namespace InternetTicketing.Domain.Tests
             {
                 kernel.Get<BrowsingCallbackService>().PostPurchaseConfirmationCallback(Purchase);
             }
+        }
+
+        [Fact]
+        public void PostsNothingForASessionWithNoExternalBrowsingSite()
+        {
+            var kernel = TestSite.Start();
+            Assert.Null(BrowsingUrls.GetPurchaseCallbackUrl());
+            kernel.Get<BrowsingCallbackService>().PostPurchaseConfirmationCallback(Purchase);
         }
 
         /// <summary>Links the session to an external browsing site on a free local port; returns its URI.</summary>

@@ -11,6 +11,7 @@ namespace InternetTicketing.Infrastructure.Routing
     /// </summary>
     public static class BrowsingUrls
     {
+        private static Uri _browsingUri;
         private static Uri _browsingMobileUri;
         private static IBrowsingPagesPathConfiguration _pagesPathConfiguration;
         private static IBrowsingSiteUriProvider _browsingSiteUriProvider;
@@ -22,6 +23,7 @@ namespace InternetTicketing.Infrastructure.Routing
         /// </summary>
         public static void Initialize(Uri browsingUri, Uri browsingMobileUri, IBrowsingPagesPathConfiguration browsingPagesPathConfiguration, IBrowsingSiteUriProvider browsingSiteUriProvider, VistaWebInstance vistaWebInstance)
         {
+            _browsingUri = browsingUri;
             _browsingMobileUri = browsingMobileUri;
             _pagesPathConfiguration = browsingPagesPathConfiguration;
             _browsingSiteUriProvider = browsingSiteUriProvider;
@@ -64,10 +66,12 @@ namespace InternetTicketing.Infrastructure.Routing
             SiteUrl.Build(GetBaseUri(_vistaWebInstance), _pagesPathConfiguration.GetPagePath("LoyaltyActivation"), true, withNewWindowLayout, memberId, activationCode);
 
         /// <summary>
-        /// Where a purchase is confirmed to an external browsing site; null unless one is enabled.
+        /// Where a purchase is confirmed to an external browsing site; null unless one is enabled and the
+        /// session's browsing site is an external one, not the configured browsing URI.
         /// </summary>
         public static string GetPurchaseCallbackUrl() =>
-            _pagesPathConfiguration.IsExternalBrowsingSiteEnabled() ? Build("PurchaseCallback") : null;
+            _pagesPathConfiguration.IsExternalBrowsingSiteEnabled() && _browsingSiteUriProvider.GetBrowsingSiteUri() != _browsingUri
+                ? Build("PurchaseCallback") : null;
 
         private static string Build(string pageName, params string[] ids) =>
             SiteUrl.Build(GetBaseUri(_vistaWebInstance), _pagesPathConfiguration.GetPagePath(pageName), true, false, ids);
