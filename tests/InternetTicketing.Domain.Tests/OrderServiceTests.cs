@@ -37,7 +37,7 @@ namespace InternetTicketing.Domain.Tests
         [Fact]
         public void CancelSessionRemovesOneSessionOfSeveral()
         {
-            Store("001", false, "1,2", "A:1::,B:2::");
+            Store("001", "1,2", "A:1::,B:2::");
             _service.CancelSession(User, 2);
             Assert.Equal("1", Sessions());
             Assert.Equal("A:1::", Concessions());
@@ -50,7 +50,7 @@ namespace InternetTicketing.Domain.Tests
         [InlineData("001", "1,2", 9, "1,2")] // an unknown session is ignored
         public void CancelSessionCancelsOrderOrIgnoresUnknownSession(string cinemaId, string sessions, int sessionId, string expectedSessions)
         {
-            Store(cinemaId, false, sessions, "A:1::");
+            Store(cinemaId, sessions, "A:1::");
             _service.CancelSession(User, sessionId);
             Assert.Equal(expectedSessions, Sessions());
         }
@@ -58,7 +58,7 @@ namespace InternetTicketing.Domain.Tests
         [Fact]
         public void RemoveConcessionFromOnlineShopOrderByItem()
         {
-            Store("900", true, "", "A:0::,A:0::,B:0::");
+            Store("900", "", "A:0::,A:0::,B:0::");
             _service.RemoveConcession(User, "A", null, null);
             Assert.Equal("B:0::", Concessions());
         }
@@ -69,7 +69,7 @@ namespace InternetTicketing.Domain.Tests
         [InlineData("A:0:D1:", "D1", null)] // the only concession cancels the order
         public void RemoveConcessionFromOnlineShopOrderByDeliveryCode(string concessions, string deliveryCode, string expected)
         {
-            Store("900", true, "", concessions);
+            Store("900", "", concessions);
             _service.RemoveConcession(User, "A", deliveryCode, null);
             Assert.Equal(expected, Concessions());
         }
@@ -77,7 +77,7 @@ namespace InternetTicketing.Domain.Tests
         [Fact]
         public void RemoveConcessionFromTicketingOrderThroughTheService()
         {
-            Store("001", false, "1", "A:1::,B:1::");
+            Store("001", "1", "A:1::,B:1::");
             _service.RemoveConcession(User, "A", null, null);
             Assert.Equal("B:1::", Concessions());
         }
@@ -85,7 +85,7 @@ namespace InternetTicketing.Domain.Tests
         [Fact]
         public void RemoveConcessionByRecognitionIdInsteadOfItem()
         {
-            Store("001", false, "1", "A:1::5,B:1::7");
+            Store("001", "1", "A:1::5,B:1::7");
             _service.RemoveConcession(User, "A", null, "7");
             Assert.Equal("A:1::5", Concessions());
         }
@@ -95,7 +95,7 @@ namespace InternetTicketing.Domain.Tests
         {
             // An item id that the XML round trip changes (CR read back as LF): the service is asked
             // to remove an item the order does not hold.
-            Store("001", false, "1", "A\r:1::7");
+            Store("001", "1", "A\r:1::7");
             var e = Assert.Throws<Exception>(() => _service.RemoveConcession(User, "X", null, "7"));
             Assert.StartsWith("Failed to update existing order", e.Message);
         }
@@ -103,7 +103,7 @@ namespace InternetTicketing.Domain.Tests
         [Fact]
         public void CancelOrderThroughTheService()
         {
-            Store("001", false, "1", "A:1::");
+            Store("001", "1", "A:1::");
             _service.CancelOrder(User);
             Assert.Null(Sessions());
         }
@@ -134,9 +134,26 @@ namespace InternetTicketing.Domain.Tests
         }
 
         [Fact]
+        public void GiftStoreOrderLosesOnlyTheLineOfTheDeliveryCode()
+        {
+            var order = new Order
+            {
+                UserSessionId = User,
+                CinemaId = "900",
+                GiftStoreConcessions = new[] { "D1", "D2" }.Select(code => new Concession { ItemCode = "MUG", Quantity = 1, DeliveryCode = code }).ToList(),
+                Deliveries = new[] { "D1", "D2" }.Select(code => new OrderDelivery { Code = code, BillingAddress = new Address(), DeliveryAddress = new Address() }).ToList(),
+            };
+
+            Assert.True(_service.OrderGiftStoreConcessions(order));
+            var codes = VistaData.Current.Orders[User].Concessions.Select(c => c.DeliveryCode).ToList();
+            _service.RemoveConcession(User, "MUG", codes[1], null);
+            Assert.Equal(codes[0], Assert.Single(VistaData.Current.Orders[User].Concessions).DeliveryCode);
+        }
+
+        [Fact]
         public void OrderConcessionsReplacesOnlyThatSessionsConcessions()
         {
-            Store("001", false, "1", "OLD:1::,G:0::");
+            Store("001", "1", "OLD:1::,G:0::");
             var order = _kernel.Get<IOrderRepository>().GetInProgressOrder(User);
             order.Sessions.Single().Concessions = new List<Concession> { new Concession { ItemCode = "NEW", Quantity = 1 } };
             _service.OrderConcessions(order, 1);
@@ -144,9 +161,9 @@ namespace InternetTicketing.Domain.Tests
         }
 
         /// <summary>Stores the order; each concession is "item:session:deliveryCode:recognitionId", quantity 1 at 500.</summary>
-        private static void Store(string cinemaId, bool onlineShop, string sessions, string concessions)
+        private static void Store(string cinemaId, string sessions, string concessions)
         {
-            var order = new StoredOrder { UserSessionId = User, CinemaId = cinemaId, IsOnlineShopOrder = onlineShop };
+            var order = new StoredOrder { UserSessionId = User, CinemaId = cinemaId };
             order.Sessions.AddRange(sessions.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(id => new Session { Id = int.Parse(id) }));
             order.Concessions.AddRange(concessions.Split(',').Select(c => c.Split(':')).Select(p => new ConcessionData
             {

@@ -33,7 +33,7 @@ namespace Vista.StandIn
                 CinemaId = stored.CinemaId,
                 BookingNumber = stored.BookingNumber,
                 VistaTransNumber = stored.VistaTransNumber,
-                IsOnlineShopOrder = stored.IsOnlineShopOrder,
+                IsOnlineShopOrder = VistaData.Current.Cinemas.Any(c => c.IsGiftStore && c.ID == stored.CinemaId),
                 GiftStoreConcessions = stored.Concessions.Where(c => c.SessionId == 0).Select(ToConnectConcession).ToList(),
                 Sessions = stored.Sessions.Select(s => new OrderSession
                 {

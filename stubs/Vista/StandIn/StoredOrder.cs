@@ -19,8 +19,6 @@ namespace Vista.StandIn
 
         public string WorkstationName { get; set; }
 
-        public bool IsOnlineShopOrder { get; set; }
-
         public string BookingNumber { get; set; }
 
         public string VistaTransNumber { get; set; }
