@@ -93,7 +93,7 @@ namespace InternetTicketing.Domain.Services
         {
             var cinemaEvents = _cinemaEventService.GetActiveEvents(siteGroupId);
             if (cinemaEvents == null)
-                return null;
+                return Enumerable.Empty<CinemaEvent>();
             // Events are ordered by Name before being translated, so with the alternate language
             // the shown titles may not be in alphabetical order.
             return cinemaEvents.OrderBy(c => c.Name);
@@ -165,8 +165,7 @@ namespace InternetTicketing.Domain.Services
             string siteGroupId = selectedSiteGroup != null ? selectedSiteGroup.ID : null;
 
             IEnumerable<CinemaEvent> events = GetEvents(siteGroupId);
-            // GetEvents returns null when the event service does, so this Select depends on that
-            // service returning a sequence.
+            // GetEvents returns an empty sequence when the event service returns null.
             var eventSubItems = events.Select(c => Map(isAltLang, c)).ToList();
             
             // Events come before experiences in the sub-menu; events are sorted by name, while

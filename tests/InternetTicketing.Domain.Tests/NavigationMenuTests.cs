@@ -1,9 +1,12 @@
 namespace InternetTicketing.Domain.Tests
 {
+    using System.Collections.Generic;
     using System.Linq;
     using InternetTicketing.Domain.Services;
     using InternetTicketing.Infrastructure;
     using Ninject;
+    using Vista.Connect;
+    using Vista.Connect.Services;
     using Vista.StandIn;
     using Xunit;
     using static InternetTicketing.Infrastructure.NavigationMenuOption;
@@ -53,6 +56,17 @@ namespace InternetTicketing.Domain.Tests
         }
 
         [Fact]
+        public void EventServiceWithNoSequenceLeavesOnlyExperiences()
+        {
+            var kernel = TestSite.Start();
+            kernel.Rebind<ICinemaEventService>().ToConstant(new NoEventService());
+            var service = kernel.Get<INavigationMenuService>();
+            var events = service.GetNavigationMenu(Home).MenuItems.Single(i => i.NavigationMenuOption == EventsAndExperiences);
+            Assert.All(events.SubItems, i => Assert.Equal(SubNavMenuType.Experience, i.SubNavMenuType));
+            Assert.True(service.GetFooter(null).ShowEventsAndExperiences);
+        }
+
+        [Fact]
         public void SignedInMembersGoToTheLoyaltyHomePage()
         {
             var service = AuthenticationTests.SignedIn().Get<INavigationMenuService>();
@@ -74,6 +88,11 @@ namespace InternetTicketing.Domain.Tests
             VistaData.Current.LoyaltySettings.AllowSignInToMultipleMemberships = multipleMemberships;
             var loyalty = kernel.Get<INavigationMenuService>().GetNavigationMenu(Loyalty).MenuItems.Single(i => i.NavigationMenuOption == Loyalty);
             Assert.Equal(expected, string.Join(" ", loyalty.SubItems.Select(i => i.Url.Replace(Site, "/"))));
+        }
+
+        private class NoEventService : ICinemaEventService
+        {
+            public IEnumerable<CinemaEvent> GetActiveEvents(string siteGroupId) => null;
         }
     }
 }
