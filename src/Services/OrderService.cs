@@ -93,7 +93,10 @@ namespace InternetTicketing.Domain.Services
 				throw new Exception(String.Format("Failed to update order totals: {0}", errorMsg));
 			}
 
-			webClientOrder.PersistOrder(ref errorMsg);
+			if (!webClientOrder.PersistOrder(ref errorMsg))
+			{
+				throw new Exception(String.Format("Failed to save order: {0}", errorMsg));
+			}
 		}
 
 		/// <summary>
@@ -125,9 +128,10 @@ namespace InternetTicketing.Domain.Services
 				string errorMsg = null;
 				var soapOrder = new Vista.Connect.WebClient.Order(userSessionId, _clientConfigurationService.AppId, ref errorMsg);
 
-				// Removing the only concession cancels the whole order. A failed cancel is logged,
-				// not thrown.
-				if (soapOrder.Concessions.Count == 1)
+				// Removing the only concession cancels the whole order, when that concession is the
+				// one asked for. A failed cancel is logged, not thrown.
+				if (soapOrder.Concessions.Count == 1 && soapOrder.Concessions[0].Item_strItemId == concessionId
+					&& (string.IsNullOrEmpty(deliveryCode) || soapOrder.Concessions[0].DeliveryCode == deliveryCode))
 				{
 					if (!soapOrder.Cancel(ref errorMsg))
 					{
@@ -180,12 +184,12 @@ namespace InternetTicketing.Domain.Services
 			else
 			{
 				// On this path, service failures are thrown rather than logged.
-				TicketingServiceClient service = InitializeService();
-                
+				using (TicketingServiceClient service = InitializeService())
+				{
+					WebClientService.Order order = GetOrder(service, userSessionId);
 
-				WebClientService.Order order = GetOrder(service, userSessionId);
-
-				RemoveExistingConcession(service, order, concessionId, recognitionId);
+					RemoveExistingConcession(service, order, concessionId, recognitionId);
+				}
 			}
 		}
 
@@ -236,9 +240,11 @@ namespace InternetTicketing.Domain.Services
 
 		public void CancelOrder(string userSessionId)
 		{
-			TicketingServiceClient service = InitializeService();
-			var cancelOrderRequest = new CancelOrderRequest { UserSessionId = userSessionId };
-			service.CancelOrder(cancelOrderRequest);
+			using (TicketingServiceClient service = InitializeService())
+			{
+				var cancelOrderRequest = new CancelOrderRequest { UserSessionId = userSessionId };
+				service.CancelOrder(cancelOrderRequest);
+			}
 		}
 
 		/// <summary>

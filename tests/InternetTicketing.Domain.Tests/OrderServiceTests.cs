@@ -67,6 +67,7 @@ namespace InternetTicketing.Domain.Tests
         [InlineData("A:0:D1:,A:0:D2:,B:0::", "D2", "A:0:D1:,B:0::")]
         [InlineData("A:0:D1:,B:0::", "D9", "A:0:D1:,B:0::")] // no line of that item and code
         [InlineData("A:0:D1:", "D1", null)] // the only concession cancels the order
+        [InlineData("A:0:D1:", "D2", "A:0:D1:")] // an only concession of another code stays
         public void RemoveConcessionFromOnlineShopOrderByDeliveryCode(string concessions, string deliveryCode, string expected)
         {
             Store("900", "", concessions);
