@@ -53,6 +53,8 @@ namespace InternetTicketing.Domain.Cookies
 
         public void ResetUserSession()
         {
+            if (_httpContext == null) return;
+
             var userSessionId = GenerateUserSessionId();
             var visSessionIDCookie = new HttpCookie(UserSessionCookieName, userSessionId);
 

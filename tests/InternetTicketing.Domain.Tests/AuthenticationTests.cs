@@ -154,6 +154,12 @@ namespace InternetTicketing.Domain.Tests
             Assert.Equal("Alice Archer", user.Name);
             Assert.Equal("alice@cinema.example", user.Email);
             Assert.Equal("1000001", user.LoyaltyMembershipId);
+
+            var expiry = DateTime.Now.AddDays(2);
+            kernel.Get<IFormsAuthentication>().ResetAuthenticationTicketExpiry(expiry);
+            var cookie = HttpContext.Current.Response.Cookies[FormsAuthentication.FormsCookieName];
+            Assert.Equal(expiry, cookie.Expires);
+            Assert.True(cookie.HttpOnly);
         }
     }
 }

@@ -117,9 +117,17 @@ namespace InternetTicketing.Infrastructure.Security
                     authTicket.IsPersistent,
                     authTicket.UserData);
 
-                // update existing cookies expiry date and value
+                // update existing cookies expiry date and value, and give it the scope and flags
+                // of a cookie made by FormsAuthentication, which a request's cookie does not carry
                 authCookie.Value = FormsAuthentication.Encrypt(ticket);
                 authCookie.Expires = expiryDate.Value;
+                authCookie.HttpOnly = true;
+                authCookie.Secure = FormsAuthentication.RequireSSL;
+                authCookie.Path = FormsAuthentication.FormsCookiePath;
+                if (!String.IsNullOrEmpty(FormsAuthentication.CookieDomain))
+                {
+                    authCookie.Domain = FormsAuthentication.CookieDomain;
+                }
 
                 // add our updated cookie to the header
                 _httpContextBase.Response.Cookies.Add(authCookie);
