@@ -13,8 +13,9 @@ namespace InternetTicketing.Domain.Configuration
 
         public bool DisplayUserFriendlyErrors
         {
-            // True only for the exact text "Yes"; any other value or null gives false.
-            get { return _configurationRepository.GetSystemSetting<string>("IT_DisplayDetailedErrorMessages") == "Yes"; }
+            // Detailed errors are asked for only by the exact text "Yes"; any other value or null
+            // gives user-friendly errors.
+            get { return _configurationRepository.GetSystemSetting<string>("IT_DisplayDetailedErrorMessages") != "Yes"; }
         }
     }
 }

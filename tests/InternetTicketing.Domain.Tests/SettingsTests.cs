@@ -141,7 +141,7 @@ namespace InternetTicketing.Domain.Tests
             var kernel = TestSite.Start();
             TestSite.Setting("IT_DisplayDetailedErrorMessages", detailedErrors);
             TestSite.Setting("IT_SalesByLocation", salesByLocation);
-            Assert.Equal(expected, kernel.Get<IErrorMessageDisplaySettings>().DisplayUserFriendlyErrors);
+            Assert.Equal(!expected, kernel.Get<IErrorMessageDisplaySettings>().DisplayUserFriendlyErrors);
             Assert.Equal(expected, kernel.Get<CinemaDisplaySettings>().IncludeCinOperatorSite);
         }
     }
