@@ -9,9 +9,9 @@ namespace InternetTicketing.Domain
     public class CssThemeManualFileEditVersioner : IManualFileEditVersioner
     {
         /// <summary>
-        /// The theme version version number
+        /// The theme version number
         /// </summary>
-        private readonly string _themeVersionVersionNumber;
+        private readonly string _themeVersionNumber;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CssThemeManualFileEditVersioner"/> class.
@@ -19,7 +19,7 @@ namespace InternetTicketing.Domain
         /// <param name="internetTicketingConfigurationService">The internet ticketing configuration service.</param>
         public CssThemeManualFileEditVersioner(IInternetTicketingConfigurationService internetTicketingConfigurationService)
         {
-            _themeVersionVersionNumber = internetTicketingConfigurationService.CssThemeVersionNumber;
+            _themeVersionNumber = internetTicketingConfigurationService.CssThemeVersionNumber;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace InternetTicketing.Domain
         /// <returns>A version number should return, e.g. abcd1234.</returns>
         public string GetVersionNumber()
         {
-            return _themeVersionVersionNumber;
+            return _themeVersionNumber;
         }
     }
 }

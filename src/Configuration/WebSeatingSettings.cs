@@ -29,12 +29,12 @@ namespace InternetTicketing.Domain.Configuration
         {
             get
             {
-                var seatSelectionMmode = _configurationRepository.GetSystemSetting<string>("IT_SeatSelectionMode");
-                if (seatSelectionMmode == "Default")
+                var seatSelectionMode = _configurationRepository.GetSystemSetting<string>("IT_SeatSelectionMode");
+                if (seatSelectionMode == "Default")
                 {
                     return _connectSeatingSettings.DefaultSeatSelectionMode;
                 }
-                return seatSelectionMmode;
+                return seatSelectionMode;
             }
         }
 
@@ -90,8 +90,8 @@ namespace InternetTicketing.Domain.Configuration
                 // setting stops the seating page instead of silently choosing a mode.
                 var settingValue = _configurationRepository.GetSystemSetting<string>("IT_PurchaseCompanionSeatsSeparately");
                 CompanionSeatWithoutWheelchairSeatPurchaseModeOptions value;
-                var parseSucceded = Enum.TryParse(settingValue, out value);
-                if (!parseSucceded)
+                var parseSucceeded = Enum.TryParse(settingValue, out value);
+                if (!parseSucceeded)
                 {
                     throw new InvalidDataException(string.Format("Unable to read system setting {0} value {1}", "IT_PurchaseCompanionSeatsSeparately", settingValue));
                 }

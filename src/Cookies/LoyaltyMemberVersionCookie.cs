@@ -31,7 +31,7 @@ namespace InternetTicketing.Domain.Cookies
             // each call and is never persisted.
             if (_httpContext == null)
             {
-                return GenerateUserSessionId();
+                return GenerateVersionId();
             }
             
             // The response is checked first so a version set earlier in this request wins over the
@@ -47,7 +47,7 @@ namespace InternetTicketing.Domain.Cookies
             // the same identifier.
             if (string.IsNullOrWhiteSpace(version))
             {
-                version = GenerateUserSessionId();
+                version = GenerateVersionId();
                 SaveVersionCookieToResponse(version);
             }
 
@@ -60,27 +60,27 @@ namespace InternetTicketing.Domain.Cookies
         /// </summary>
         public void ResetCachedVersion()
         {
-            var newVersion = GenerateUserSessionId();
+            var newVersion = GenerateVersionId();
             SaveVersionCookieToResponse(newVersion);
         }
 
         private void SaveVersionCookieToResponse(string id)
         {
-            var guidCookie = new HttpCookie(CookieName, id);
-            SaveVersionCookieToResponse(guidCookie);
+            var versionCookie = new HttpCookie(CookieName, id);
+            SaveVersionCookieToResponse(versionCookie);
         }
 
-        private void SaveVersionCookieToResponse(HttpCookie userSessionCookie)
+        private void SaveVersionCookieToResponse(HttpCookie versionCookie)
         {
-            userSessionCookie.HttpOnly = true;
-            userSessionCookie.Expires = DateTime.Now.AddHours(5);//expire the cookie after 5 hours
+            versionCookie.HttpOnly = true;
+            versionCookie.Expires = DateTime.Now.AddHours(5);//expire the cookie after 5 hours
             // Removing first keeps a single cookie of this name in the response when the version
             // is set more than once per request.
-            _httpContext.Response.Cookies.Remove(CookieName);//ensure we only have one user session cookie
-            _httpContext.Response.Cookies.Add(userSessionCookie);
+            _httpContext.Response.Cookies.Remove(CookieName);//ensure we only have one version cookie
+            _httpContext.Response.Cookies.Add(versionCookie);
         }
 
-        private static string GenerateUserSessionId()
+        private static string GenerateVersionId()
         {
             var id = Guid.NewGuid().ToString();
             // A 32-character hex string, for example a GUID with its four hyphens removed.

@@ -29,7 +29,7 @@ namespace InternetTicketing.Domain.Services
         public AuthenticationService(
             IUserSessionService userSessionService,
             IFormsAuthentication formsAuthentication,
-            ILoyaltyMemberCacheService localLoyaltyMemberMemberCache,
+            ILoyaltyMemberCacheService localLoyaltyMemberCache,
             IRestLoyaltyService restLoyaltyService,
             ILoyaltyAccountService loyaltyAccountService,
             IConfigurationService configurationService,
@@ -40,7 +40,7 @@ namespace InternetTicketing.Domain.Services
             _formsAuthentication = formsAuthentication;
             _restLoyaltyService = restLoyaltyService;
             _loyaltyAccountService = loyaltyAccountService;
-            _localLoyaltyMemberCache = localLoyaltyMemberMemberCache;
+            _localLoyaltyMemberCache = localLoyaltyMemberCache;
             _configurationService = configurationService;
             _clientApplicationConfigurationService = clientApplicationConfigurationService;
             _loyaltyMemberVersion = loyaltyMemberVersion;
@@ -93,8 +93,7 @@ namespace InternetTicketing.Domain.Services
             // with a wrong password reports invalid credentials rather than needing activation.
             if (_clientApplicationConfigurationService.LoyaltyRequiresActivation && !result.IsWebAccountActivated)
             {
-                var response2 = new ValidateCredentialsResponse { AccountRequiresActivation = true, LocalisedErrorMessage = LoyaltySignIn.AccountRequiresActivation };
-                return response2;
+                return new ValidateCredentialsResponse { AccountRequiresActivation = true, LocalisedErrorMessage = LoyaltySignIn.AccountRequiresActivation };
             }
 
             return new ValidateCredentialsResponse { ValidationSuccessful = true, ValidatedMember = result.LoyaltyMember, ValidatedMemberSessionExpiryDate = result.LoyaltyMemberSessionExpiry };
