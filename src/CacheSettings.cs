@@ -51,7 +51,7 @@ namespace InternetTicketing.Domain
 
             private static int GetInt(string settingName, int defaultValue)
             {
-                var value = Config.GetIniSetting("InternetTicketing", IniSection, settingName, defaultValue.ToString(CultureInfo.InvariantCulture));
+                var value = Config.GetIniSetting(InternetTicketingApplication.CommonIniFile, IniSection, settingName, defaultValue.ToString(CultureInfo.InvariantCulture));
                 int valueAsInt;
                 // Blank or non-integer values fall back to the default rather than throwing;
                 // surrounding whitespace is tolerated.

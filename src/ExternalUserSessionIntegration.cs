@@ -25,14 +25,14 @@ namespace InternetTicketing.Domain
             var requestParameterRepository = ServiceLocator.Current.Get<IWebRequestParameterRepository>();
 
             // link userSessionId provided from an external site
-            var userSessionIdOverride = requestParameterRepository.GetParameterValue("setUserSessionId");
+            var userSessionIdOverride = requestParameterRepository.GetParameterValue(ExternalUserSessionIntegrationParameters.UserSessionId);
             if (!string.IsNullOrWhiteSpace(userSessionIdOverride))
             {
                 LinkUserSessionId(userSessionIdOverride);
             }
 
             // link browsing site uri provided from an external site
-            var browsingUriOverride = requestParameterRepository.GetParameterValue("setBrowsingSiteUri");
+            var browsingUriOverride = requestParameterRepository.GetParameterValue(ExternalUserSessionIntegrationParameters.BrowsingSiteUri);
             if (!string.IsNullOrWhiteSpace(browsingUriOverride))
             {
                 LinkBrowsingSiteUri(browsingUriOverride);

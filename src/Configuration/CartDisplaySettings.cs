@@ -19,8 +19,7 @@ namespace InternetTicketing.Domain.Configuration
         {
             get
             {
-                // string.Format here has no arguments and returns the key unchanged.
-                var setting = _configurationRepository.GetSystemSetting<string>(string.Format("IT_BasketSessionsSortOrder"));
+                var setting = _configurationRepository.GetSystemSetting<string>("IT_BasketSessionsSortOrder");
                 switch (setting)
                 {
                     case "Show Time" :

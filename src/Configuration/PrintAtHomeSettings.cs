@@ -27,7 +27,7 @@ namespace InternetTicketing.Domain.Configuration
         {
             get
             {
-                var setting = _configurationRepository.GetSystemSetting<string>(string.Format("IT_PrintAtHomeFormat"));
+                var setting = _configurationRepository.GetSystemSetting<string>("IT_PrintAtHomeFormat");
                 switch (setting)
                 {
                     case "Per Ticket":

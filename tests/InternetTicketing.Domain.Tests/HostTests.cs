@@ -7,7 +7,7 @@ namespace InternetTicketing.Domain.Tests
     using System.Web.Security;
     using Xunit;
 
-    /// <summary>Jobs 2 and 3 through the real host: web/start on port 8180, requests with no redirects followed.</summary>
+    /// <summary>Shared loyalty session sign-in and external user session integration through the real host: web/start on port 8180, requests with no redirects followed.</summary>
     public class HostTests : IClassFixture<HostTests.Host>
     {
         [Fact]
